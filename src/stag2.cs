@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class stag2 : MonoBehaviour {
+	
+	public GameObject animal;
+	public GameObject player;
+	public float distance = 5.0F; 
+	
+	// Use this for initialization
+	void Start () {
+		
+	}
+	private bool isrunning=true;
+	// Update is called once per frame
+	void Update () {
+		if (isrunning)
+		{
+			// Fires at or inside the range; clearing the flag makes it happen only once.
+			if ( Vector3.Distance(animal.transform.position,player.transform.position) <= distance )
+			{
+				print("Distance Match");
+				GameObject.Find("STAG2").SendMessage("StartMove");
+				isrunning=false;
+			}
+
+		}
+	}
+}
