@@ -69,6 +69,7 @@ void OnGUI ()
 		}
 		if (GUI.Button (new Rect (Screen.width * .4f, Screen.height * .4f, Screen.width * .18f, Screen.height * .18f), string.Empty, newSkin.customStyles [5])) {
 			Application.LoadLevel (1);
+			Time.timeScale = 1;
 					
 		}
 				

@@ -22,8 +22,8 @@ public class LiveMenu : MonoBehaviour {
     /// </summary>
     void OnGUI() {
         
-        GUI.DrawTexture (new Rect(Screen.width*0.3f,Screen.height*0.03f,Screen.width*0.4f,Screen.height*0.2f),GameTitleTexture);
         GUI.DrawTexture (new Rect(Screen.width*0f,Screen.height*0f,Screen.width*1f,Screen.height*1f),Background);
+        GUI.DrawTexture (new Rect(Screen.width*0.3f,Screen.height*0.03f,Screen.width*0.4f,Screen.height*0.2f),GameTitleTexture);
         // myskin1 must define customStyles at indices 1 and 2, or the buttons below throw.
         GUI.skin = myskin1;
         

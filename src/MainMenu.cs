@@ -54,8 +54,8 @@ public class MainMenu : MonoBehaviour
 
 
 
-		// Rightmost button, at .77, loads level 4; the one at .52 loads 5.
-		if(GUI.Button(new Rect(Screen.width*.77f, Screen.height * .25f, Screen.width*0.2f, Screen.height*0.53f),string.Empty,myskin.customStyles[9]))
+		// Rightmost button, at .77, loads level 5; the one at .52 loads 4.
+		if(GUI.Button(new Rect(Screen.width*.52f, Screen.height * .25f, Screen.width*0.2f, Screen.height*0.53f),string.Empty,myskin.customStyles[9]))
 		{
 
 			audio.PlayOneShot(ClickSound);
@@ -65,7 +65,7 @@ public class MainMenu : MonoBehaviour
 			
 		}
 
-		if(GUI.Button(new Rect(Screen.width*.52f, Screen.height * .25f, Screen.width*0.2f, Screen.height*0.53f),string.Empty,myskin.customStyles[10]))
+		if(GUI.Button(new Rect(Screen.width*.77f, Screen.height * .25f, Screen.width*0.2f, Screen.height*0.53f),string.Empty,myskin.customStyles[10]))
 		{
 
 			

@@ -18,6 +18,7 @@ public class PauseGame : MonoBehaviour
 		if(Input.GetKey(KeyCode.Escape))
 		{
 			Application.LoadLevel(1);
+			Time.timeScale =1;
 		}
 
 	}

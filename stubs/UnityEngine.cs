@@ -38,9 +38,16 @@ namespace UnityEngine
 
 		public static Vector3 up { get { return new Vector3 (0, 1, 0); } }
 
+		public static Vector3 forward { get { return new Vector3 (0, 0, 1); } }
+
 		public static float Distance (Vector3 a, Vector3 b)
 		{
 			return MathF.Sqrt ((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y) + (a.z - b.z) * (a.z - b.z));
+		}
+
+		public static Vector3 operator + (Vector3 a, Vector3 b)
+		{
+			return new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z);
 		}
 
 		public static Vector3 operator * (Vector3 a, float d)
