@@ -10,17 +10,17 @@ public class stag2 : MonoBehaviour {
 	void Start () {
 		
 	}
-	private bool isrunning=true;
+	private bool iswaiting=true;
 	// Update is called once per frame
 	void Update () {
-		if (isrunning)
+		if (iswaiting)
 		{
 			// Fires at or inside the range; clearing the flag makes it happen only once.
 			if ( Vector3.Distance(animal.transform.position,player.transform.position) <= distance )
 			{
 				print("Distance Match");
 				GameObject.Find("STAG2").SendMessage("StartMove");
-				isrunning=false;
+				iswaiting=false;
 			}
 
 		}

@@ -10,16 +10,16 @@ public class stag4 : MonoBehaviour {
 	void Start () {
 		
 	}
-	private bool isrunning=true;
+	private bool iswaiting=true;
 	// Update is called once per frame
 	void Update () {
-		if (isrunning) {
+		if (iswaiting) {
 						// Triggers at or within distance; the flag then stops any repeat StartMove
 						// messages.
 						if (Vector3.Distance (animal.transform.position, player.transform.position) <= distance) {
 								print ("Distance Match");
 								GameObject.Find ("STAG4").SendMessage ("StartMove");
-				isrunning=false;
+				iswaiting=false;
 						}
 			
 				}

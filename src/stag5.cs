@@ -10,16 +10,16 @@ public class stag5 : MonoBehaviour {
 	void Start () {
 		
 	}
-	private bool isrunning = true;
+	private bool iswaiting = true;
 	// Update is called once per frame
 	void Update () {
-		if (isrunning) {
+		if (iswaiting) {
 			// Fires at or inside the range; clearing the flag makes it happen only once.
 			if ( Vector3.Distance(animal.transform.position,player.transform.position) <= distance )
 			{
 				print("Distance Match");
 				GameObject.Find("STAG5").SendMessage("StartMove");
-				isrunning=false;
+				iswaiting=false;
 			}
 		}
 	}
