@@ -1,5 +1,6 @@
-// One test a job of the game, each through the host's own scenes, frames, clicks, keys and
-// contacts on the 1920 x 1080 screen. The engine's state is static, so the tests run one at a time.
+// One test for each thing the game does, each through the host's own scenes, frames, clicks,
+// keys and contacts on the 1920 x 1080 screen. The engine's state is static, so the tests run one
+// at a time.
 using System;
 using System.IO;
 using System.Linq;
@@ -8,11 +9,11 @@ using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
-public class JobTests
+public class GameTests
 {
 	StringWriter output = new StringWriter ();
 
-	public JobTests ()
+	public GameTests ()
 	{
 		Console.SetOut (output);
 		Time.timeScale = 1;
